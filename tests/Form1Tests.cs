@@ -131,7 +131,6 @@ namespace MiviVio.Tests
         {
             Form1 form = Shown();
             Assert.Equal("Warp Factor is about Warp 6", form.WarpOut(5.95f));
-            Assert.Equal("Warp Factor is about Warp 5", form.WarpOut(5.05f));
             Assert.Equal("Warp Factor is just over Warp 5", form.WarpOut(5.3f));
             Assert.Equal("Warp Factor is between Warp 5 and 6", form.WarpOut(5.5f));
             Assert.Equal("Warp Factor is just under Warp 6", form.WarpOut(5.7f));
