@@ -641,8 +641,6 @@ namespace MiviVio
         //Uses very little memory...does need iterative calculations
         public float EstimateDravonix(float Distance, float Hours)
         {
-            float fEstimateDravonix = 0;
-
             float WarpEst = 1;
 
 
@@ -671,9 +669,7 @@ namespace MiviVio
                 WarpEst = (float)(WarpEst - 0.01);
             }
 
-            fEstimateDravonix = WarpEst;
-
-            return fEstimateDravonix;
+            return WarpEst;
         }
 
 
@@ -728,17 +724,15 @@ namespace MiviVio
         {
             float fWarpDravonix = 0;
 
-            float selectVar = WarpFactor;
-
-            if (selectVar <= 1)
+            if (WarpFactor <= 1)
             {
                 fWarpDravonix = WarpFactor;
             }
-            else if ((selectVar > 1) || (selectVar < 2))
+            else if ((WarpFactor > 1) || (WarpFactor < 2))
             {
                 fWarpDravonix = (float)(2000 * (WarpFactor - 1) * (Math.Pow(WarpFactor, 3)));
             }
-            else if (selectVar >= 2)
+            else if (WarpFactor >= 2)
             {
                 fWarpDravonix = (float)(2000 * (Math.Pow(WarpFactor, 3)));
             }
